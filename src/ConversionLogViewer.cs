@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
 using System.IO;
-using Tyrell.GenLib;
+using Dorrinor.GenLib;
 using MCEBuddy.INI;
 using Microsoft.Win32;
 
@@ -59,7 +59,7 @@ namespace MCEBuddyConfig
         {
             this.Cursor = Cursors.WaitCursor;
             // Determine the settings path
-            _ServicePath = Reg.GetStringValue(Registry.LocalMachine, @"SOFTWARE\Tyrell\MCEBuddy", "ServicePath", "");
+            _ServicePath = Reg.GetStringValue(Registry.LocalMachine, @"SOFTWARE\Dorrinor\MCEBuddy", "ServicePath", "");
             // If the registry value is missing or names no existing folder, use this program's own
             // folder.
             if (!Directory.Exists(_ServicePath))
