@@ -163,14 +163,14 @@ namespace MCEBuddyConfig
                     if (pass2Section != "")
                     { // This is a profile that will automatically execute a second pass, hence it should not be shown in the list, but stored internally
                         _Pass2Sections.Add(pass2Section);
-                        // The index in _Sections matches the item's index in VideoSelection, so
-                        // removing at the same position keeps the list and the profile names
-                        // aligned.
+                        // The index in _Sections matches the item's index in VideoSelection, and is
+                        // one less than its index in VideoSelection2, whose index 0 is "No Second
+                        // Conversion", so both lists stay aligned with the profile names.
                         int removeTemp = _Sections.IndexOf(pass2Section); // Find the index
                         if (removeTemp > -1)
                         {  // Remove this from the listing so its not displayed to the end user
                             VideoSelection.Items.RemoveAt(removeTemp);
-                            VideoSelection2.Items.RemoveAt(removeTemp);
+                            VideoSelection2.Items.RemoveAt(removeTemp + 1);
                             _Sections.RemoveAt(removeTemp);
                         }
                     }
