@@ -4,7 +4,7 @@
 // starts, running after Start and stopped after Stop; it converts nothing.
 namespace System.ServiceProcess
 {
-    public class ServiceController
+    internal class ServiceController
     {
         private ServiceControllerStatus _Status = ServiceControllerStatus.Stopped;
 
