@@ -11,7 +11,7 @@ namespace Dorrinor.GenLib
         /// </summary>
         public static string GetStringValue(RegistryKey root, string keyPath, string valueName, string defaultValue)
         {
-            using (RegistryKey key = root.OpenSubKey(keyPath.TrimEnd('\\')))
+            using (RegistryKey key = root.OpenSubKey(keyPath))
             {
                 object value = (key == null) ? null : key.GetValue(valueName);
                 return (value == null) ? defaultValue : value.ToString();
@@ -20,7 +20,7 @@ namespace Dorrinor.GenLib
 
         public static int GetIntValue(RegistryKey root, string keyPath, string valueName, int defaultValue)
         {
-            using (RegistryKey key = root.OpenSubKey(keyPath.TrimEnd('\\')))
+            using (RegistryKey key = root.OpenSubKey(keyPath))
             {
                 object value = (key == null) ? null : key.GetValue(valueName);
                 return (value == null) ? defaultValue : Convert.ToInt32(value);
