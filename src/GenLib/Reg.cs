@@ -6,8 +6,7 @@ namespace Dorrinor.GenLib
     public static class Reg
     {
         /// <summary>
-        /// The stored value, or the default when the key or the value is missing. A trailing
-        /// backslash on the key path names the same key, as it does on Windows.
+        /// The stored value, or the default when the key or the value is missing.
         /// </summary>
         public static string GetStringValue(RegistryKey root, string keyPath, string valueName, string defaultValue)
         {

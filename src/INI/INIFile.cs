@@ -36,7 +36,7 @@ namespace MCEBuddy.INI
                 string line = lines[i].Trim();
                 if (line.StartsWith("[") && line.EndsWith("]"))
                     inSection = String.Equals(line.Substring(1, line.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
-                else if (inSection && (line.IndexOf('=') > 0) && !line.StartsWith(";"))
+                else if (inSection && (line.IndexOf('=') > 0))
                     found(i, line.Substring(0, line.IndexOf('=')).Trim(), line.Substring(line.IndexOf('=') + 1).Trim());
             }
         }
