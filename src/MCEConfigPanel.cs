@@ -93,7 +93,7 @@ namespace MCEBuddyConfig
             // First lets write the registry key
             try
             {
-                Registry.LocalMachine.CreateSubKey("SOFTWARE\\Dorrinor\\MCEBuddy"); // This should be done by the MSI anyway.
+                Registry.LocalMachine.CreateSubKey("SOFTWARE\\Dorrinor\\MCEBuddy").Close(); // This should be done by the MSI anyway.
             }
             catch (Exception) { };
 
@@ -320,7 +320,7 @@ namespace MCEBuddyConfig
         {
             try
             {
-                Registry.LocalMachine.CreateSubKey("SOFTWARE\\Dorrinor\\MCEBuddy"); // Create the registry key if not present
+                Registry.LocalMachine.CreateSubKey("SOFTWARE\\Dorrinor\\MCEBuddy").Close(); // Create the registry key if not present
             }
             catch (Exception) { };
 
@@ -391,6 +391,7 @@ namespace MCEBuddyConfig
             OurKey.SetValue("DestinationPath2", DestinationPath2.Text, RegistryValueKind.String); //Second Directory On Advanced Tab
 
             OurKey.SetValue("FileSelection", FileSelectionText.Text, RegistryValueKind.String) ;
+            OurKey.Close();
         }
 
         /// <summary>
@@ -711,7 +712,7 @@ namespace MCEBuddyConfig
                     passwordEncrypt = Crypto.Encrypt(cred.Password.Text);
                 try
                 {
-                    Registry.LocalMachine.CreateSubKey("SOFTWARE\\Dorrinor\\MCEBuddy"); // Create the registry key if not present
+                    Registry.LocalMachine.CreateSubKey("SOFTWARE\\Dorrinor\\MCEBuddy").Close(); // Create the registry key if not present
                 }
                 catch (Exception) { };
 
@@ -719,6 +720,7 @@ namespace MCEBuddyConfig
                 OurKey.SetValue(Prefix + "Domain", cred.Domain.Text, RegistryValueKind.String);
                 OurKey.SetValue(Prefix + "Username", cred.UserName.Text, RegistryValueKind.String);
                 OurKey.SetValue(Prefix + "Password", passwordEncrypt, RegistryValueKind.String);
+                OurKey.Close();
             }
         }
 

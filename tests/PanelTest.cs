@@ -19,13 +19,11 @@ namespace MCEBuddyConfig.Tests
     public abstract class PanelTest : IDisposable
     {
         protected readonly string ServicePath = Path.Combine(Path.GetTempPath(), "mcebuddy-test-" + Guid.NewGuid().ToString("N"));
-        protected readonly RegistryKey Settings;
         private readonly List<IDisposable> _Opened = new List<IDisposable>();
 
         protected PanelTest()
         {
             Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Dorrinor\MCEBuddy", false);
-            Settings = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Dorrinor\MCEBuddy");
             Directory.CreateDirectory(Path.Combine(ServicePath, "mplayer"));
             Directory.CreateDirectory(Folder("videos"));
             Directory.CreateDirectory(Folder("converted"));
@@ -33,6 +31,25 @@ namespace MCEBuddyConfig.Tests
             Settings.SetValue("ServicePath", ServicePath);
             Settings.SetValue("SourcePath", Folder("videos"));
             Settings.SetValue("DestinationPath", Folder("converted"));
+        }
+
+        /// <summary>
+        /// The settings key, opened for each value as the service does: under Mono a key that stays
+        /// open keeps a copy of its own, which would not see the panel's saves.
+        /// </summary>
+        protected static class Settings
+        {
+            public static void SetValue(string name, object value)
+            {
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Dorrinor\MCEBuddy"))
+                    key.SetValue(name, value);
+            }
+
+            public static object GetValue(string name)
+            {
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Dorrinor\MCEBuddy"))
+                    return key.GetValue(name);
+            }
         }
 
         protected string Folder(string name)

@@ -61,15 +61,22 @@ namespace MCEBuddyConfig.Tests
         }
 
         [Fact]
-        public void TheStatusFollowsTheServiceActivityEveryHalfSecond()
+        public void TheStatusFollowsTheActivityThatTheServiceWritesAndSavesKeepIt()
         {
             MCEConfigPanel panel = OpenPanel();
             Get<Button>(panel, "StartButton").PerformClick();
-            Settings.SetValue("CurrentActivity", "Converting Evening_News.wtv");
+            // The service writes from a process of its own
+            File.WriteAllText(Folder("service.csx"), "using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@\"SOFTWARE\\Dorrinor\\MCEBuddy\"))\n" +
+                "    key.SetValue(\"CurrentActivity\", \"Converting Evening_News.wtv\");\n");
+            using (System.Diagnostics.Process service = System.Diagnostics.Process.Start("csharp", Folder("service.csx")))
+                service.WaitForExit();
             Label activity = Get<Label>(panel, "CurrentActivity");
             PumpUntil(() => activity.Text == "Converting Evening_News.wtv");
             Assert.Equal("Converting Evening_News.wtv", activity.Text);
             Assert.Equal("Converting Evening", Get<NotifyIcon>(panel, "MCEBuddyNotify").Text);
+
+            Get<Button>(panel, "StopButton").PerformClick();
+            Assert.Equal("Converting Evening_News.wtv", Settings.GetValue("CurrentActivity"));
         }
 
         [Fact]

@@ -107,7 +107,6 @@ namespace MCEBuddyConfig.Tests
         [Fact]
         public void AUserWhoIsNotAnAdministratorIsToldAndThePanelCloses()
         {
-            Settings.Flush(); // Written now, as root: nobody cannot write the registry's files
             MCEConfigPanel panel = new MCEConfigPanel();
             var messages = CloseMessageBoxes();
             seteuid(65534); // nobody
