@@ -753,6 +753,7 @@ namespace MCEBuddyConfig
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MCEBuddy";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MCEConfigPanel_FormClosed);
             this.Load += new System.EventHandler(this.MCEConfigPanel_Load);
             this.Resize += new System.EventHandler(this.MCEConfigPanel_Resize);
             this.ActivityBox.ResumeLayout(false);

@@ -577,6 +577,11 @@ namespace MCEBuddyConfig
             }
         }
 
+        private void MCEConfigPanel_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            MCEBuddyNotify.Dispose();    // Take the icon out of the tray before the panel goes
+        }
+
         private void TimerPolling_Tick(object sender, EventArgs e)
         {
             CheckStatus();
