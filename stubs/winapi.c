@@ -1,7 +1,9 @@
 /* Stand-in, off Windows, for the parts of kernel32 (INI file functions) and mpr (Windows
  * networking) that MCEConfigPanel and Dorrinor.GenLib.WinNet call through [DllImport]; the exe's
  * config maps kernel32.dll and mpr.dll to this library. The INI functions read the file with the
- * Windows rules the panel relies on; this machine maps no network drives. */
+ * Windows rules the panel relies on. The mapped network drives are those that the environment
+ * variable WINAPI_MAPPED_DRIVES lists, as "net use" tells Windows of them, e.g.
+ * "Z:=\\nas\media;Y:=\\server\videos". */
 #include <ctype.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -11,6 +13,7 @@
 
 typedef uint16_t WCHAR; /* a UTF-16 code unit, as Windows' wchar_t */
 
+#define ERROR_MORE_DATA 234
 #define ERROR_NOT_CONNECTED 2250
 
 /* s without its surrounding white space, cut in place */
@@ -198,8 +201,39 @@ int GetPrivateProfileString(const WCHAR *appName, const WCHAR *keyName, const WC
     return count;
 }
 
-/* The network share that a drive such as "Z:" is mapped to: none is, here */
+/* The network share that a drive such as "Z:" is mapped to, from WINAPI_MAPPED_DRIVES */
 int WNetGetConnection(const WCHAR *localName, WCHAR *remoteName, int *length)
 {
-    return ERROR_NOT_CONNECTED;
+    const char *drives = getenv("WINAPI_MAPPED_DRIVES");
+    char *list, *entry, *rest, *remote, *drive = narrow(localName);
+    int result = ERROR_NOT_CONNECTED, needed;
+    if (!drives)
+    {
+        free(drive);
+        return result;
+    }
+    list = strdup(drives);
+    for (entry = strtok_r(list, ";", &rest); entry; entry = strtok_r(NULL, ";", &rest))
+    {
+        if (!(remote = strchr(entry, '=')))
+            continue;
+        *remote++ = 0;
+        if (strcasecmp(trim(entry), drive) != 0)
+            continue;
+        needed = (int)strlen(remote) + 1;
+        if (needed > *length)
+        {
+            *length = needed;
+            result = ERROR_MORE_DATA;
+        }
+        else
+        {
+            widen(remote, remoteName, *length);
+            result = 0;
+        }
+        break;
+    }
+    free(list);
+    free(drive);
+    return result;
 }

@@ -155,12 +155,19 @@ namespace MCEBuddyConfig.Tests
         }
 
         [Fact]
-        public void LeavingAPathBoxKeepsAPathThatIsNotOnAMappedDrive()
+        public void LeavingAPathBoxTurnsAPathOnAMappedDriveIntoItsUNCForm()
         {
-            TextBox source = Get<TextBox>(OpenPanel(), "SourcePath");
+            System.Environment.SetEnvironmentVariable("WINAPI_MAPPED_DRIVES", @"z:=\\nas\media");
+            MCEConfigPanel panel = OpenPanel();
+            TextBox source = Get<TextBox>(panel, "SourcePath");
             source.Text = @"Z:\videos";
             Call(source, "OnLeave", System.EventArgs.Empty);
-            Assert.Equal(@"Z:\videos", source.Text);
+            Assert.Equal(@"\\nas\media\videos", source.Text);
+            Assert.True(Get<Button>(panel, "VideoSourceCredentials").Enabled);
+
+            source.Text = @"Q:\videos";
+            Call(source, "OnLeave", System.EventArgs.Empty);
+            Assert.Equal(@"Q:\videos", source.Text);
         }
     }
 }
