@@ -272,7 +272,8 @@ namespace MCEBuddyConfig
         /// <summary>
         /// Rewrites the path boxes to their UNC form before checking them, so the stored paths are
         /// the converted ones. The second destination is only converted and checked when a second
-        /// profile is chosen.
+        /// profile is chosen. The hour and age boxes are checked too, as WriteConfig stores them as
+        /// numbers.
         /// </summary>
         protected bool PathsOK()
         {
@@ -308,6 +309,19 @@ namespace MCEBuddyConfig
                 MessageBox.Show("The destination path cannot be the same for both the main conversion and secondary conversion.\nPlease set an alternate path", "Invalid Destination Paths", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+            short hour;
+            foreach (ComboBox hourBox in new ComboBox[] { StartHour, EndHour })
+                if ((EnableConvertBetweenHours.Checked) && (StartHour.Text != EndHour.Text) && (!Int16.TryParse(hourBox.Text, out hour)))
+                {
+                    MessageBox.Show("\"" + hourBox.Text + "\" is not a valid hour.", "Invalid Conversion Hours", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+            int age;
+            if (!Int32.TryParse(ConvertAge.Text, out age))
+            {
+                MessageBox.Show("\"" + ConvertAge.Text + "\" is not a valid number of days.", "Invalid Video Age", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
             
             return true;
         }
@@ -333,9 +347,8 @@ namespace MCEBuddyConfig
             else
                 OurKey.SetValue("ConversionProfile2", "", RegistryValueKind.String);
 
-            // Equal start and end hours are stored as -1/-1, the same as the window being off. The
-            // hour boxes are editable, so Int16.Parse throws on text that is not a number, after
-            // the profile values above have already been written.
+            // Equal start and end hours are stored as -1/-1, the same as the window being off.
+            // PathsOK has checked that the hours stored here are numbers.
             if ( (EnableConvertBetweenHours.Checked) && (StartHour.Text != EndHour.Text)) {
                 OurKey.SetValue("StartHour", Int16.Parse(StartHour.Text), RegistryValueKind.DWord);
                 OurKey.SetValue("EndHour", Int16.Parse(EndHour.Text), RegistryValueKind.DWord);
@@ -364,7 +377,7 @@ namespace MCEBuddyConfig
                 checkPath = 0;
             OurKey.SetValue("SortBySeries", checkPath, RegistryValueKind.DWord);
 
-            // Convert.ToInt32 throws on non-numeric text in the editable age box.
+            // PathsOK has checked that the age is a number.
             OurKey.SetValue("ConvertAge", Convert.ToInt32(ConvertAge.Text), RegistryValueKind.DWord);
 
             if (DebugMode.Checked == true)

@@ -31,16 +31,19 @@ namespace MCEBuddyConfig.Tests
         [InlineData("DestinationPath", "Invalid Destination Path")]
         [InlineData("DestinationPath2", "Invalid Destination Path")]
         [InlineData("same", "Invalid Destination Paths")]
-        public void OKRefusesABadPathWithItsMessageAndSavesNothing(string wrongBox, string caption)
+        [InlineData("StartHour", "Invalid Conversion Hours")]
+        [InlineData("ConvertAge", "Invalid Video Age")]
+        public void OKRefusesABadPathOrNumberWithItsMessageAndSavesNothing(string wrongBox, string caption)
         {
             MCEConfigPanel panel = OpenPanel();
             Get<ComboBox>(panel, "VideoSelection2").SelectedIndex = 1;
+            Get<CheckBox>(panel, "EnableConvertBetweenHours").Checked = true;
             Directory.CreateDirectory(Get<TextBox>(panel, "DestinationPath2").Text);
             string wrongPath = Folder("missing");
             if (wrongBox == "same")
                 wrongPath = Get<TextBox>(panel, "DestinationPath2").Text = Get<TextBox>(panel, "DestinationPath").Text;
             else
-                Get<TextBox>(panel, wrongBox).Text = wrongPath;
+                Get<Control>(panel, wrongBox).Text = wrongPath;
             var messages = CloseMessageBoxes();
             Get<Button>(panel, "OKButton").PerformClick();
 
