@@ -31,6 +31,7 @@ namespace MCEBuddyConfig
                 string eventlog = entry.TimeGenerated.ToShortDateString() + "\t" + entry.TimeGenerated.ToShortTimeString() + "\t" + entry.Message.Split('\n')[0];
                 EventLogList.Items.Insert(0, eventlog);
             }
+            MCEBuddyEventLog.Close();
 
             if (EventLogList.Items.Count > 0) EventLogList.SelectedIndex = 0;
             Cursor.Current = Cursors.Default;

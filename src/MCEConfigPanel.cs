@@ -301,10 +301,9 @@ namespace MCEBuddyConfig
                     "\nIf this is a Vista system and you encoding to or from a network location, ensure the user account your *configure* MCEBuddy with is a member of the local administrator group.", "Invalid Destination Path", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            // This is an exact, case-sensitive text compare. When the second conversion is off,
-            // DestinationPath2 has been cleared and DestinationPath has already passed
-            // Directory.Exists, so the two cannot match.
-            if (DestinationPath.Text == DestinationPath2.Text)
+            // Letter case and a trailing separator are ignored, as both name the same folder. When
+            // the second conversion is off, DestinationPath2 has been cleared and cannot match.
+            if ((DestinationPath2.Text != "") && (String.Compare(DestinationPath.Text.TrimEnd('\\', '/'), DestinationPath2.Text.TrimEnd('\\', '/'), true) == 0))
             {
                 MessageBox.Show("The destination path cannot be the same for both the main conversion and secondary conversion.\nPlease set an alternate path", "Invalid Destination Paths", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -740,6 +739,7 @@ namespace MCEBuddyConfig
                 OurKey.SetValue(Prefix + "Password", passwordEncrypt, RegistryValueKind.String);
                 OurKey.Close();
             }
+            cred.Dispose();
         }
 
         private void VideoSourceCredentials_Click(object sender, EventArgs e)
