@@ -140,7 +140,8 @@ int GetPrivateProfileSectionNames(char *buffer, int size, const char *fileName)
         length = (int)strlen(name) + 1;
         if (used + length > size - 1) /* No room for this name and the final null */
         {
-            memcpy(buffer + used, name, size - 2 - used);
+            if (used < size - 2) /* A full buffer keeps all of the names before this one */
+                memcpy(buffer + used, name, size - 2 - used);
             buffer[size - 2] = buffer[size - 1] = 0;
             free(text);
             return size - 2;
