@@ -414,7 +414,7 @@ namespace MCEBuddyConfig
         {
             string currentActivity = Reg.GetStringValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "CurrentActivity", "Service Is Idle");
             string tip;
-            bool activeState = (Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "Active", (int)0) == 1);
+            bool activeState = (Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "Active", 0) == 1);
             _ServiceControl.Refresh();
 
             if (_ServiceControl.Status != ServiceControllerStatus.Running)
