@@ -98,8 +98,7 @@ namespace MCEBuddyConfig
             {
                 if (ConversionLogList.SelectedItems.Count < 1) ConversionLogList.SelectedItems.Add(ConversionLogList.Items[0]);
                 string SourceFile = (string)ConversionLogList.SelectedItems[0];
-                string Description = _FileLogINI.ReadString("ProcessedFiles", SourceFile);
-                FileDescription.Text = Description;
+                FileDescription.Text = _FileLogINI.ReadString("ProcessedFiles", SourceFile);
             }
         }
         #endregion

@@ -43,8 +43,7 @@ namespace MCEBuddyConfig
             {
                 // Existing CRLF pairs are parked, bare LF becomes CRLF, and then the pairs are
                 // restored. For example, "a\r\nb\nc" becomes "a\r\nb\r\nc" with no doubled CR.
-                string eventDescription = EventDescriptions[EventLogList.SelectedIndex].Replace("\r\n","~~~~~").Replace("\n", "\r\n").Replace("~~~~~","\r\n");
-                EventDescription.Text = eventDescription;
+                EventDescription.Text = EventDescriptions[EventLogList.SelectedIndex].Replace("\r\n","~~~~~").Replace("\n", "\r\n").Replace("~~~~~","\r\n");
             }
         }
     }
