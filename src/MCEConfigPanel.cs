@@ -222,34 +222,34 @@ namespace MCEBuddyConfig
             DebugMode.Checked = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "Debug", 0) == 0 ? false : true;
             SubDirectories.Checked = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "SubDirectories", 0) == 0 ? false : true;
             StartMinimised.Checked = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "StartMinimised", 0) == 0 ? false : true;
-            int checkHour = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "StartHour", -1);
+            int regValue = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "StartHour", -1);
             // A StartHour of -1 means no conversion window. WriteConfig also stores -1 when the
             // start and end hours are equal.
-            if ( checkHour == -1) {
+            if ( regValue == -1) {
                 EnableConvertBetweenHours.Checked = false;
             }
             else {
                 EnableConvertBetweenHours.Checked = true;
-                StartHour.Text = (checkHour).ToString();
-                checkHour = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "EndHour", 0);
-                EndHour.Text = (checkHour).ToString();
+                StartHour.Text = regValue.ToString();
+                regValue = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "EndHour", 0);
+                EndHour.Text = regValue.ToString();
             }
             StartHour.Enabled = EnableConvertBetweenHours.Checked;
             EndHour.Enabled = EnableConvertBetweenHours.Checked;
             StartHourLabel.Enabled = EnableConvertBetweenHours.Checked;
             EndHourLabel.Enabled = EnableConvertBetweenHours.Checked;
 
-            checkHour = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "DeleteOriginal", 0);
-            DeleteOriginalEnabled.Checked = (checkHour == 1) ? true : false;
+            regValue = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "DeleteOriginal", 0);
+            DeleteOriginalEnabled.Checked = (regValue == 1) ? true : false;
 
-            checkHour = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "SkipCommercials", 0);
-            CommercialSkippingEnabled.Checked = (checkHour == 1) ? true : false;
+            regValue = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "SkipCommercials", 0);
+            CommercialSkippingEnabled.Checked = (regValue == 1) ? true : false;
 
-            checkHour = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "SortBySeries", 0);
-            SortBySeriesEnabled.Checked = (checkHour == 1) ? true : false;
+            regValue = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "SortBySeries", 0);
+            SortBySeriesEnabled.Checked = (regValue == 1) ? true : false;
 
-            checkHour = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "ConvertAge", 0);
-            ConvertAge.Text = (checkHour).ToString();
+            regValue = Reg.GetIntValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "ConvertAge", 0);
+            ConvertAge.Text = regValue.ToString();
 
             FileSelectionText.Text = Reg.GetStringValue(Registry.LocalMachine, "SOFTWARE\\Dorrinor\\MCEBuddy", "FileSelection", _FileDefault);
 
@@ -357,45 +357,45 @@ namespace MCEBuddyConfig
                 OurKey.SetValue("EndHour", -1, RegistryValueKind.DWord);
             }
 
-            int checkPath;
+            int regValue;
             if (DeleteOriginalEnabled.Checked == true)
-                checkPath = 1;
+                regValue = 1;
             else
-                checkPath = 0;
-            OurKey.SetValue("DeleteOriginal", checkPath, RegistryValueKind.DWord);
+                regValue = 0;
+            OurKey.SetValue("DeleteOriginal", regValue, RegistryValueKind.DWord);
 
             if (CommercialSkippingEnabled.Checked == true)
-                checkPath = 1;
+                regValue = 1;
             else
-                checkPath = 0;
-            OurKey.SetValue("SkipCommercials", checkPath, RegistryValueKind.DWord);
+                regValue = 0;
+            OurKey.SetValue("SkipCommercials", regValue, RegistryValueKind.DWord);
 
             if (SortBySeriesEnabled.Checked == true)
-                checkPath = 1;
+                regValue = 1;
             else
-                checkPath = 0;
-            OurKey.SetValue("SortBySeries", checkPath, RegistryValueKind.DWord);
+                regValue = 0;
+            OurKey.SetValue("SortBySeries", regValue, RegistryValueKind.DWord);
 
             // PathsOK has checked that the age is a number.
             OurKey.SetValue("ConvertAge", Convert.ToInt32(ConvertAge.Text), RegistryValueKind.DWord);
 
             if (DebugMode.Checked == true)
-                checkPath = 1;
+                regValue = 1;
             else
-                checkPath = 0;
-            OurKey.SetValue("Debug", checkPath, RegistryValueKind.DWord);
+                regValue = 0;
+            OurKey.SetValue("Debug", regValue, RegistryValueKind.DWord);
 
             if (StartMinimised.Checked == true)
-                checkPath = 1;
+                regValue = 1;
             else
-                checkPath = 0;
-            OurKey.SetValue("StartMinimised", checkPath, RegistryValueKind.DWord);
+                regValue = 0;
+            OurKey.SetValue("StartMinimised", regValue, RegistryValueKind.DWord);
 
             if (SubDirectories.Checked == true)
-                checkPath = 1;
+                regValue = 1;
             else
-                checkPath = 0;
-            OurKey.SetValue("SubDirectories", checkPath, RegistryValueKind.DWord);
+                regValue = 0;
+            OurKey.SetValue("SubDirectories", regValue, RegistryValueKind.DWord);
 
             OurKey.SetValue("SourcePath", SourcePath.Text, RegistryValueKind.String);
             OurKey.SetValue("DestinationPath", DestinationPath.Text, RegistryValueKind.String);
